@@ -18,17 +18,17 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
             new[] { Averaging, AveragingEnabled, AveragingCount },
         };
 
-        private static readonly AttributeTag[] Tier2WithEmptyHeaderTags =
+        private static readonly string[] Tier2WithEmptyHeaderTags =
         {
             MeasurementLocationTag, IFOutputPowerOffsetTag, SlotToSlotPowerStepTag
         };
 
-        private static readonly AttributeTag[] Tier2AveragingAttributeTags =
+        private static readonly string[] Tier2AveragingAttributeTags =
         {
             Averaging, AveragingType, AveragingEnabled, AveragingCount
         };
 
-        private static readonly AttributeTag[] Tier2AdvancedTags =
+        private static readonly string[] Tier2AdvancedTags =
         {
             ThermalNoiseCancellation, RFmxLteLoneAutoAveragingEnabledTag, SignalMinimumBandwidth, ReferenceLevel
         };
