@@ -9,7 +9,18 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
     class Measurement : BaseMeasurement
     {
         private readonly string measurementEnabledTag = AttributeTag.PvtMeasurementEnabled.ToString();
-        private static readonly AttributeTag[] AttributesForDataCaptureConfiguration;
+        private static readonly AttributeTag[] AttributesForDataCaptureConfiguration =
+        {
+            AttributeTag.PvtMeasurementEnabled,
+            AttributeTag.PvtMeasurementMethod,
+            AttributeTag.PvtAveragingEnabled,
+            AttributeTag.PvtAveragingCount,
+            AttributeTag.PvtAveragingType,
+            AttributeTag.PvtOffPowerExclusionBefore,
+            AttributeTag.PvtOffPowerExclusionAfter,
+            AttributeTag.PvtAllTracesEnabled,
+            AttributeTag.PvtNumberOfAnalysisThreads
+        };
         private readonly IMeasurementSettingsPanel settingsPanel;
         private IDriverAttribute measurementEnabledAttribute;
         private IEnumerable<ITrace> defaultVisibleTraces;
