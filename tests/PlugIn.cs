@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
+using System.IO;
 using System.Linq;
 using NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt;
 using NationalInstruments.InstrumentFramework.RFmx.Mode;
@@ -24,6 +25,31 @@ namespace PvtPlugIn.Tests
         public static IMeasurement CreateMeasurement()
         {
             return FindLteFactories().Single().Value.CreateMeasurement(Enumerable.Empty<IDriverAttribute>(), null);
+        }
+
+        // Writes what the instrument measured for two subblocks, the first with one carrier and the second with two:
+        // the n-th carrier's results and samples are made from n, so each carrier's differ.
+        public static string WriteInstrumentFile()
+        {
+            var lines = new List<string> { "3145763 LTESignal0 2", "3145743 LTESignal0/LTEsubblock0 1", "3145743 LTESignal0/LTEsubblock1 2" };
+            int n = 0;
+            foreach (var (subblock, carrier) in new[] { (0, 0), (1, 0), (1, 1) })
+            {
+                string result = $"LTESignal0/LTEResult0/LTEsubblockResult{subblock}/LTEcarrierResult{carrier} ";
+                string trace = $"LTESignal0/LTEResult0/LTEsubblock{subblock}/LTEcarrier{carrier} 0 1e-5 ";
+                lines.Add("3182606 " + result + (n < 2 ? "1" : "0"));
+                lines.Add("3182608 " + result + (-80 - n));
+                lines.Add("3182609 " + result + (-90 - n));
+                lines.Add("3182610 " + result + (-10 - n));
+                lines.Add("3182612 " + result + "0.00" + (n + 1));
+                lines.Add("PvtSignalPowerTrace " + trace + (n * 10 + 1) + " " + (n * 10 + 2));
+                lines.Add("PvtAbsoluteLimitTrace " + trace + (-n * 10 - 1) + " " + (-n * 10 - 2));
+                n++;
+            }
+
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, lines);
+            return path;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
         const string SubblockFolder = "Subblock";
         const string CarrierFolder = "Carrier";
 
-        static readonly string MeasurementEnabledTag = AttributeTag.lte_pvt_measurement_enabled.ToString();
+        static readonly string MeasurementEnabledTag = AttributeTag.PvtMeasurementEnabled.ToString();
 
         public static IEnumerable<InstrumentFramework.RFSigAn.IRepeatedAttributesCollection> CreateResultsCollections()
         {

@@ -19,8 +19,8 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
         const string SubblockSpecifier = "LTEsubblock";
         const string CarrierSpecifier = "LTEcarrier";
 
-        static readonly string MeasurementTraceEnabledTag = AttributeTag.lte_pvt_trace_enabled.ToString();
-        static readonly string MeasurementEnabledTag = AttributeTag.lte_pvt_measurement_enabled.ToString();
+        static readonly string MeasurementTraceEnabledTag = AttributeTag.PvtAllTracesEnabled.ToString();
+        static readonly string MeasurementEnabledTag = AttributeTag.PvtMeasurementEnabled.ToString();
         static readonly string TraceLabel = InstrumentFramework.RFSigAn.Resources.Strings.TraceLabel;
 
         public static IEnumerable<ITrace> CreateMeasurementTraces(
