@@ -10,9 +10,9 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
 
         public static IEnumerable<IDriverAttribute> CreateMeasurementAttributes()
         {
-            var propertyInfo = new List<IDriverAttribute>();
+            var attributes = new List<IDriverAttribute>();
 
-            propertyInfo.Add(AttributeFactory.CreateMeasurementEnabledAttribute(
+            attributes.Add(AttributeFactory.CreateMeasurementEnabledAttribute(
                 AttributeAccess.ReadWrite, 
                 UpdateBehavior.CommitOnCreate,
                 Measurement.MeasurementEnabledAttributeIdentifier,
@@ -26,7 +26,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 new DefaultStateChecker(),
                 false));
 
-            propertyInfo.Add(AttributeFactory.CreateEnumAttribute(
+            attributes.Add(AttributeFactory.CreateEnumAttribute(
                 AttributeAccess.ReadWrite, 
                 UpdateBehavior.CommitOnCreate,
                 3182594,
@@ -47,7 +47,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 false));
 
             // Averaging Enabled
-            propertyInfo.Add(AttributeFactory.CreateBooleanEnumAttribute(
+            attributes.Add(AttributeFactory.CreateBooleanEnumAttribute(
                 AttributeAccess.ReadWrite,
                 UpdateBehavior.CommitOnCreate,
                 3182599,
@@ -61,7 +61,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 false,
                 true));
 
-            propertyInfo.Add(AttributeFactory.CreateIntegerAttribute(
+            attributes.Add(AttributeFactory.CreateIntegerAttribute(
                 AttributeAccess.ReadWrite,
                 UpdateBehavior.CommitOnCreate,
                 3182601,
@@ -77,7 +77,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 new DefaultIntegerRangeChecker(1, int.MaxValue),
                 true));
 
-            propertyInfo.Add(AttributeFactory.CreateEnumAttribute(
+            attributes.Add(AttributeFactory.CreateEnumAttribute(
                 AttributeAccess.ReadWrite, 
                 UpdateBehavior.CommitOnCreate,
                 3182602,
@@ -97,7 +97,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 true,
                 false));
 
-            propertyInfo.Add(AttributeFactory.CreateDoubleAttribute(
+            attributes.Add(AttributeFactory.CreateDoubleAttribute(
                 AttributeAccess.ReadWrite, 
                 UpdateBehavior.CommitOnCreate,
                 3182613,
@@ -114,7 +114,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 new SecondsFormatter(),
                 true));
 
-            propertyInfo.Add(AttributeFactory.CreateDoubleAttribute(
+            attributes.Add(AttributeFactory.CreateDoubleAttribute(
                 AttributeAccess.ReadWrite, 
                 UpdateBehavior.CommitOnCreate,
                 3182614,
@@ -131,7 +131,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 new SecondsFormatter(),
                 true));
 
-            propertyInfo.Add(AttributeFactory.CreateBooleanAttribute(
+            attributes.Add(AttributeFactory.CreateBooleanAttribute(
                 AttributeAccess.ReadWrite,
                 UpdateBehavior.CommitOnCreate,
                 3182603,
@@ -145,7 +145,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 true,
                 true));
 
-            propertyInfo.Add(AttributeFactory.CreateIntegerAttribute(
+            attributes.Add(AttributeFactory.CreateIntegerAttribute(
                 AttributeAccess.ReadWrite, 
                 UpdateBehavior.CommitOnCreate,
                 3182604,
@@ -161,7 +161,7 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
                 new DefaultIntegerRangeChecker(1, 10),
                 true));
 
-            return propertyInfo;
+            return attributes;
         }
     }
 }

@@ -36,13 +36,13 @@ namespace NationalInstruments.InstrumentFramework.RFmx.Lte.Pvt.Internal
         private static readonly Dictionary<string, IList<string>> Tier2TagsByGroup = new Dictionary<string, IList<string>>
         {
             {
-                string.Empty, Tier2WithEmptyHeaderTags.Select(tag => tag.ToString()).ToList()
+                string.Empty, Tier2WithEmptyHeaderTags.ToList()
             },
             {
-                AveragingGroup, Tier2AveragingAttributeTags.Select(tag => tag.ToString()).ToList()
+                AveragingGroup, Tier2AveragingAttributeTags.ToList()
             },
             {
-                AdvancedGroup, Tier2AdvancedTags.Select(tag => tag.ToString()).ToList()
+                AdvancedGroup, Tier2AdvancedTags.ToList()
             }
         };
 
